@@ -8,7 +8,6 @@ namespace Obsalin;
 using System.Windows.Forms;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
-using Obsalin.Shared;
 using Sunny.UI;
 
 public partial class FrmLocantoComUySetting : UIEditForm

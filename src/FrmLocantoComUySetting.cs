@@ -88,6 +88,20 @@ namespace Obsalin
             if (SdhInit) SetFilterPhoneInitial();
         }
 
+        private void FrmLocantoComUySetting_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK) return;
+            Session.Cfg.Username = Username.Text;
+            Session.Cfg.Password = string.IsNullOrEmpty(Password.Text) ? "" : Password.Text.EncryptRSA(PROPERTY_CT_121_);
+            Session.Cfg.IntervalListMin = int.Parse(IntervalListMin.Text);
+            Session.Cfg.IntervalListMax = int.Parse(IntervalListMax.Text);
+            Session.Cfg.IntervalNextPageMin = int.Parse(IntervalNextPageMin.Text);
+            Session.Cfg.IntervalNextPageMax = int.Parse(IntervalNextPageMax.Text);
+            Session.Cfg.IntervalDetailMin = int.Parse(IntervalDetailMin.Text);
+            Session.Cfg.IntervalDetailMax = int.Parse(IntervalDetailMax.Text);
+            Session.Cfg.FilterUrls = FilterUrls.Text;
+        }
+
         public void SetCfg(AppSettings cfg)
         {
             Username.Text = cfg.Username;

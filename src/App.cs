@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+    public static class App
+    {
+        /// <summary>
+        /// The open forms that show texts of CT.Current.
+        /// </summary>
+        public static List<Form> TranslateForms = new List<Form>();
+
+        public static void Debug(string message, string category)
+        {
+            Console.WriteLine(category + ": " + message);
+        }
+    }
+}
