@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
-using Obsalin;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
